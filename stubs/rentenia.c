@@ -1,0 +1,488 @@
+/*
+ * Stand-in for the native solver engine (librentenia.so), not the engine itself.
+ * It replaces the solver library, a Compute Server, a Cluster Manager and the licence
+ * services so that the managed wrapper can run: environments with their parameter
+ * tables, empty models with variables and SOS constraints, and batches kept as files
+ * in a folder. It solves nothing. Licence services (token server, WLS, licence IDs,
+ * licence keys, cloud) always refuse. No global mutable state: everything lives in
+ * the handles it gives out.
+ */
+#include <ctype.h>
+#include <stdarg.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <strings.h>
+
+/* Error codes, as in GRB.Error. */
+#define NULL_ARGUMENT       10002
+#define INVALID_ARGUMENT    10003
+#define UNKNOWN_ATTRIBUTE   10004
+#define DATA_NOT_AVAILABLE  10005
+#define INDEX_OUT_OF_RANGE  10006
+#define UNKNOWN_PARAMETER   10007
+#define VALUE_OUT_OF_RANGE  10008
+#define NO_LICENSE          10009
+#define FILE_READ           10012
+#define FILE_WRITE          10013
+#define NETWORK             10022
+#define CLOUD               10028
+
+#define INF    1e100
+#define MAXINT 2000000000
+
+/* ---------------------------------------------------------------- parameters */
+
+enum { P_INT, P_DBL, P_STR };
+
+typedef struct {
+    const char *name;
+    int type;
+    double def, min, max;
+} param_t;
+
+#define I(n)  { #n, P_INT, 0, -1, MAXINT }
+#define D(n)  { #n, P_DBL, 0, 0, INF }
+#define DS(n) { #n, P_DBL, 0, -INF, INF }
+#define DL(n) { #n, P_DBL, INF, 0, INF }
+#define S(n)  { #n, P_STR, 0, 0, 0 }
+
+static const param_t params[] = {
+    I(AggFill), I(Aggregate), I(BarCorrectors), I(BarHomogeneous), I(BarIterLimit),
+    I(BarOrder), I(BranchDir), I(CliqueCuts), I(ConcurrentJobs), I(ConcurrentMIP),
+    I(CoverCuts), I(Crossover), I(CrossoverBasis), I(CSBatchMode), I(CSClientLog),
+    I(CSIdleTimeout), I(CSPriority), I(CSTLSInsecure), I(CutAggPasses), I(CutPasses),
+    I(Cuts), I(DegenMoves), I(Disconnected), I(DisplayInterval), I(DistributedMIPJobs),
+    I(DualReductions), I(FlowCoverCuts), I(FlowPathCuts), I(FuncPieces), I(GUBCoverCuts),
+    I(GomoryPasses), I(IgnoreNames), I(IISMethod), I(ImpliedCuts), I(InfProofCuts),
+    I(IntegralityFocus), I(NLPHeur), I(JSONSolDetail), I(RelaxLiftCuts), I(RLTCuts),
+    I(BQPCuts), I(PSDCuts), I(LicenseID), I(LiftProjectCuts), I(InfUnbdInfo),
+    I(LazyConstraints), { "LogToConsole", P_INT, 1, 0, 1 }, I(LPWarmStart), I(MIPFocus),
+    I(MIPSepCuts), I(MIQCPMethod), I(MIRCuts), { "Method", P_INT, -1, -1, 5 },
+    I(MinRelNodes), I(MultiObjMethod), I(MultiObjPre), I(ModKCuts), I(NetworkAlg),
+    I(NetworkCuts), I(NonConvex), I(NodeMethod), I(NormAdjust), I(NumericFocus), I(OBBT),
+    I(ObjNumber), { "OutputFlag", P_INT, 1, 0, 1 }, I(PartitionPlace), I(PoolSearchMode),
+    I(PoolSolutions), I(PreCrush), I(PreDepRow), I(PreDual), I(PreMIQCPForm), I(PrePasses),
+    I(PreQLinearize), I(PreSOS1Encoding), I(PreSOS2Encoding), I(PreSparsify), I(Presolve),
+    I(ProjImpliedCuts), I(PumpPasses), I(QCPDual), I(Quad), I(RINS), I(Record),
+    I(ScaleFlag), I(ScenarioNumber), I(Seed), I(ServerTimeout), I(SiftMethod), I(Sifting),
+    I(SimplexPricing), I(SolutionLimit), I(SolutionNumber), I(StartNodeLimit),
+    I(StartNumber), I(StrongCGCuts), I(SubMIPCuts), I(SubMIPNodes), I(Symmetry),
+    I(Threads), I(TSPort), I(TuneCriterion), I(TuneJobs), I(TuneMetric), I(TuneOutput),
+    I(TuneResults), I(TuneTrials), I(UpdateMode), I(VarBranch), I(WLSTokenDuration),
+    I(ZeroHalfCuts), I(ZeroObjNodes),
+
+    D(BarConvTol), D(BarQCPConvTol), DS(BestBdStop), DS(BestObjStop), D(CSQueueTimeout),
+    DS(Cutoff), D(FeasRelaxBigM), D(FeasibilityTol), D(FuncPieceError), D(FuncPieceLength),
+    D(FuncPieceRatio), D(FuncMaxVal), D(Heuristics), D(ImproveStartGap),
+    D(ImproveStartNodes), D(ImproveStartTime), D(IntFeasTol), DL(IterationLimit), D(MIPGap),
+    D(MIPGapAbs), D(MarkowitzTol), D(MemLimit), DL(NodeLimit), D(NodefileStart),
+    D(NoRelHeurTime), D(NoRelHeurWork), DS(ObjScale), D(OptimalityTol), D(PSDTol),
+    D(PerturbValue), D(PoolGap), D(PoolGapAbs), D(PreSOS1BigM), D(PreSOS2BigM),
+    D(SoftMemLimit), DL(TimeLimit), D(TuneTimeLimit), D(TuneCleanup), D(TuneTargetMIPGap),
+    D(TuneTargetTime), D(WLSTokenRefresh), DL(WorkLimit),
+
+    S(CSAuthToken), S(CSAPIAccessID), S(CSAPISecret), S(CSAppName), S(CloudAccessID),
+    S(CloudSecretKey), S(CloudHost), S(CloudPool), S(ComputeServer), S(ServerPassword),
+    S(CSRouter), S(CSGroup), S(JobID), S(LogFile), S(CSManager), S(NodefileDir),
+    S(ResultFile), S(SolFiles), S(TokenServer), S(UserName), S(WLSAccessID), S(WLSSecret),
+    S(WLSToken), S(WorkerPassword), S(WorkerPool), S(Dummy),
+};
+
+#define NPARAMS ((int)(sizeof(params) / sizeof(params[0])))
+
+/* ---------------------------------------------------------------- handles */
+
+typedef struct GRBenv {
+    double num[NPARAMS];   /* int and double parameters */
+    char *str[NPARAMS];    /* string parameters, never NULL */
+    int licensed;          /* started and not released */
+    char msg[1024];        /* last error message */
+} GRBenv;
+
+typedef struct GRBmodel {
+    GRBenv *env;
+    int numvars;
+    int numsos;
+    int *iissos, *iissosforce;
+} GRBmodel;
+
+/* Stores a message in env (when there is one) and returns code. */
+static int fail(GRBenv *env, int code, const char *fmt, ...)
+{
+    if (env) {
+        va_list ap;
+        va_start(ap, fmt);
+        vsnprintf(env->msg, sizeof(env->msg), fmt, ap);
+        va_end(ap);
+    }
+    return code;
+}
+
+static char *copystr(const char *s)
+{
+    char *r = malloc(strlen(s) + 1);
+    strcpy(r, s);
+    return r;
+}
+
+static int findparam(GRBenv *env, const char *name, int type)
+{
+    if (!env || !name)
+        return -fail(env, NULL_ARGUMENT, "Null argument");
+    for (int i = 0; i < NPARAMS; i++)
+        if (strcasecmp(params[i].name, name) == 0 && (type < 0 || params[i].type == type))
+            return i;
+    return -fail(env, UNKNOWN_PARAMETER, "Unknown parameter: '%s'", name);
+}
+
+static int setnum(GRBenv *env, int i, double v)
+{
+    if (v < params[i].min || v > params[i].max)
+        return fail(env, VALUE_OUT_OF_RANGE,
+                    "Unable to set parameter %s to value %g (minimum %g, maximum %g)",
+                    params[i].name, v, params[i].min, params[i].max);
+    env->num[i] = v;
+    return 0;
+}
+
+static void setstr(GRBenv *env, int i, const char *v)
+{
+    free(env->str[i]);
+    env->str[i] = copystr(v ? v : "");
+}
+
+static int isdefault(GRBenv *env, int i)
+{
+    return params[i].type == P_STR ? env->str[i][0] == '\0' : env->num[i] == params[i].def;
+}
+
+static const char *strparam(GRBenv *env, const char *name)
+{
+    return env->str[findparam(env, name, P_STR)];
+}
+
+static int intparam(GRBenv *env, const char *name)
+{
+    return (int)env->num[findparam(env, name, P_INT)];
+}
+
+int GRBresetparams(GRBenv *env)
+{
+    if (!env)
+        return NULL_ARGUMENT;
+    for (int i = 0; i < NPARAMS; i++) {
+        env->num[i] = params[i].def;
+        setstr(env, i, "");
+    }
+    return 0;
+}
+
+int GRBgetintparam(GRBenv *env, const char *name, int *value)
+{
+    int i = findparam(env, name, P_INT);
+    if (i < 0)
+        return -i;
+    *value = (int)env->num[i];
+    return 0;
+}
+
+int GRBgetdblparam(GRBenv *env, const char *name, double *value)
+{
+    int i = findparam(env, name, P_DBL);
+    if (i < 0)
+        return -i;
+    *value = env->num[i];
+    return 0;
+}
+
+int GRBsetintparam(GRBenv *env, const char *name, int value)
+{
+    int i = findparam(env, name, P_INT);
+    return i < 0 ? -i : setnum(env, i, value);
+}
+
+int GRBsetdblparam(GRBenv *env, const char *name, double value)
+{
+    int i = findparam(env, name, P_DBL);
+    return i < 0 ? -i : setnum(env, i, value);
+}
+
+int GRBsetstrparam(GRBenv *env, const char *name, const char *value)
+{
+    int i = findparam(env, name, P_STR);
+    if (i < 0)
+        return -i;
+    setstr(env, i, value);
+    return 0;
+}
+
+int GRBsetparam(GRBenv *env, const char *name, const char *value)
+{
+    int i = findparam(env, name, -1);
+    if (i < 0)
+        return -i;
+    if (!value)
+        return fail(env, NULL_ARGUMENT, "Null value for parameter %s", params[i].name);
+    if (params[i].type == P_STR) {
+        setstr(env, i, value);
+        return 0;
+    }
+    char *end;
+    double v = params[i].type == P_INT ? (double)strtol(value, &end, 10) : strtod(value, &end);
+    while (isspace((unsigned char)*end))
+        end++;
+    if (end == value || *end)
+        return fail(env, INVALID_ARGUMENT, "Invalid value '%s' for parameter %s",
+                    value, params[i].name);
+    return setnum(env, i, v);
+}
+
+int GRBgetlongstrparam(GRBenv *env, const char *name, char *value, int len, int *requiredlen)
+{
+    int i = findparam(env, name, P_STR);
+    if (i < 0)
+        return -i;
+    int n = (int)strlen(env->str[i]);
+    *requiredlen = n;
+    if (len > 0) {
+        int k = n < len - 1 ? n : len - 1;
+        memcpy(value, env->str[i], k);
+        value[k] = '\0';
+    }
+    return 0;
+}
+
+int GRBgetintparaminfo(GRBenv *env, const char *name, int *value, int *min, int *max, int *def)
+{
+    int i = findparam(env, name, P_INT);
+    if (i < 0)
+        return -i;
+    *value = (int)env->num[i];
+    *min = (int)params[i].min;
+    *max = (int)params[i].max;
+    *def = (int)params[i].def;
+    return 0;
+}
+
+int GRBgetdblparaminfo(GRBenv *env, const char *name, double *value, double *min,
+                       double *max, double *def)
+{
+    int i = findparam(env, name, P_DBL);
+    if (i < 0)
+        return -i;
+    *value = env->num[i];
+    *min = params[i].min;
+    *max = params[i].max;
+    *def = params[i].def;
+    return 0;
+}
+
+/* The caller's buffers hold 512 characters: each string is cut to 511. */
+int GRBgetstrparaminfo(GRBenv *env, const char *name, char *value, char *def)
+{
+    int i = findparam(env, name, P_STR);
+    if (i < 0)
+        return -i;
+    snprintf(value, 512, "%s", env->str[i]);
+    def[0] = '\0';
+    return 0;
+}
+
+int GRBwriteparams(GRBenv *env, const char *filename)
+{
+    if (!env || !filename)
+        return fail(env, NULL_ARGUMENT, "Null argument");
+    FILE *f = fopen(filename, "w");
+    if (!f)
+        return fail(env, FILE_WRITE, "Unable to write parameter file '%s'", filename);
+    for (int i = 0; i < NPARAMS; i++) {
+        if (isdefault(env, i))
+            continue;
+        if (params[i].type == P_STR)
+            fprintf(f, "%s %s\n", params[i].name, env->str[i]);
+        else
+            fprintf(f, "%s %.17g\n", params[i].name, env->num[i]);
+    }
+    return fclose(f) ? fail(env, FILE_WRITE, "Unable to write parameter file '%s'", filename) : 0;
+}
+
+int GRBreadparams(GRBenv *env, const char *filename)
+{
+    if (!env || !filename)
+        return fail(env, NULL_ARGUMENT, "Null argument");
+    FILE *f = fopen(filename, "r");
+    if (!f)
+        return fail(env, FILE_READ, "Unable to read parameter file '%s'", filename);
+    char *line = NULL, first[sizeof(env->msg)];
+    size_t cap = 0;
+    int error = 0;
+    while (getline(&line, &cap, f) >= 0) {
+        line[strcspn(line, "\r\n")] = '\0';
+        char *name = line + strspn(line, " \t");
+        if (*name == '\0' || *name == '#')
+            continue;
+        char *value = name + strcspn(name, " \t");
+        if (*value)
+            *value++ = '\0';
+        value += strspn(value, " \t");
+        int e = GRBsetparam(env, name, value);
+        if (e && !error) {
+            error = e;
+            strcpy(first, env->msg);
+        }
+    }
+    free(line);
+    fclose(f);
+    if (error)
+        strcpy(env->msg, first);
+    return error;
+}
+
+/* ---------------------------------------------------------------- environments */
+
+int GRBemptyenvadv(GRBenv **envP, int apitype, int major, int minor, int tech,
+                   void *malloccb, void *calloccb, void *realloccb, void *freecb,
+                   void *threadcreatecb, void *threadjoincb, void *syscbusrdata)
+{
+    GRBenv *env = calloc(1, sizeof(GRBenv));
+    *envP = env;
+    return GRBresetparams(env);
+}
+
+/* The licence services always refuse; a Compute Server or Cluster Manager is accepted. */
+int GRBstartenv(GRBenv *env)
+{
+    if (!env)
+        return NULL_ARGUMENT;
+    if (strparam(env, "WLSAccessID")[0])
+        return fail(env, NO_LICENSE, "No license: the WLS license service refused access ID '%s'",
+                    strparam(env, "WLSAccessID"));
+    if (strparam(env, "TokenServer")[0])
+        return fail(env, NO_LICENSE, "No license: token server '%s' refused the request",
+                    strparam(env, "TokenServer"));
+    if (intparam(env, "LicenseID") != 0)
+        return fail(env, NO_LICENSE, "No license: license ID %d was refused",
+                    intparam(env, "LicenseID"));
+    if (strparam(env, "CloudAccessID")[0])
+        return fail(env, CLOUD, "Cloud: the cloud licensing service refused access ID '%s'",
+                    strparam(env, "CloudAccessID"));
+    env->licensed = 1;
+    return 0;
+}
+
+int GRBloadenvadv(GRBenv **envP, const char *logfilename, int apitype, int major, int minor,
+                  int tech, const char *server, const char *router, const char *password,
+                  const char *group, int priority, int idletimeout, const char *cloudid,
+                  const char *cloudkey, void *callback, void *usrdata, void *logcallback)
+{
+    GRBemptyenvadv(envP, apitype, major, minor, tech, 0, 0, 0, 0, 0, 0, 0);
+    if (logfilename)
+        GRBsetstrparam(*envP, "LogFile", logfilename);
+    return GRBstartenv(*envP);
+}
+
+/* Compute Server stand-in: the connection settings become parameters of the env. */
+int GRBloadclientenvadv(GRBenv **envP, const char *logfilename, const char *computeserver,
+                        const char *router, const char *password, const char *group,
+                        int tls_insecure, int priority, double timeout, int apitype,
+                        int major, int minor, int tech, void *callback, void *usrdata)
+{
+    GRBemptyenvadv(envP, apitype, major, minor, tech, 0, 0, 0, 0, 0, 0, 0);
+    GRBenv *env = *envP;
+    if (!computeserver || !computeserver[0])
+        return fail(env, NETWORK, "Network: no Compute Server name given");
+    const char *names[] = { "LogFile", "ComputeServer", "CSRouter", "ServerPassword", "CSGroup" };
+    const char *values[] = { logfilename, computeserver, router, password, group };
+    for (int k = 0; k < 5; k++)
+        if (values[k])
+            GRBsetstrparam(env, names[k], values[k]);
+    int error = GRBsetintparam(env, "CSTLSInsecure", tls_insecure);
+    if (!error)
+        error = GRBsetintparam(env, "CSPriority", priority);
+    if (!error)
+        error = GRBsetintparam(env, "ServerTimeout", (int)timeout);
+    return error ? error : GRBstartenv(env);
+}
+
+int GRBloadcloudenvadv(GRBenv **envP, const char *logfilename, const char *accessID,
+                       const char *secretKey, const char *pool, int priority, int apitype,
+                       int major, int minor, int tech, void *callback, void *usrdata)
+{
+    GRBemptyenvadv(envP, apitype, major, minor, tech, 0, 0, 0, 0, 0, 0, 0);
+    return fail(*envP, CLOUD, "Cloud: the cloud licensing service refused access ID '%s'",
+                accessID ? accessID : "");
+}
+
+/* Licence key: always refused. */
+int GRBisqp(GRBenv **envP, const char *logfilename, const char *isv, const char *appname,
+            int ism, const char *isvn)
+{
+    GRBemptyenvadv(envP, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+    return fail(*envP, NO_LICENSE, "No license: the license key for '%s' was refused",
+                appname ? appname : "");
+}
+
+const char *GRBgeterrormsg(GRBenv *env)
+{
+    return env ? env->msg : "";
+}
+
+void GRBmsg(GRBenv *env, const char *msg)
+{
+    if (!env || !msg)
+        return;
+    const char *logfile = strparam(env, "LogFile");
+    if (logfile[0]) {
+        FILE *f = fopen(logfile, "a");
+        if (f) {
+            fprintf(f, "%s\n", msg);
+            fclose(f);
+        }
+    }
+    if (intparam(env, "OutputFlag") == 1 && intparam(env, "LogToConsole") == 1) {
+        printf("%s\n", msg);
+        fflush(stdout);
+    }
+}
+
+void GRBreleaselicense(GRBenv *env)
+{
+    if (env)
+        env->licensed = 0;
+}
+
+void GRBfreeenv(GRBenv *env)
+{
+    if (!env)
+        return;
+    for (int i = 0; i < NPARAMS; i++)
+        free(env->str[i]);
+    free(env);
+}
+
+/* ---------------------------------------------------------------- models */
+
+int GRBnewmodel(GRBenv *env, GRBmodel **modelP, const char *name, int numvars, double *obj,
+                double *lb, double *ub, char *vtype, char **varnames)
+{
+    *modelP = NULL;
+    if (!env)
+        return NULL_ARGUMENT;
+    if (!env->licensed)
+        return fail(env, NO_LICENSE, "No license: the environment is not started or has released its license");
+    GRBmodel *model = calloc(1, sizeof(GRBmodel));
+    model->env = env;
+    *modelP = model;
+    return 0;
+}
+
+int GRBfreemodel(GRBmodel *model)
+{
+    if (!model)
+        return NULL_ARGUMENT;
+    free(model->iissos);
+    free(model->iissosforce);
+    free(model);
+    return 0;
+}
