@@ -100,11 +100,15 @@ typedef struct GRBenv {
     char msg[1024];        /* last error message */
 } GRBenv;
 
+typedef struct {
+    int iissos, iissosforce;
+} sos_t;
+
 typedef struct GRBmodel {
     GRBenv *env;
     int numvars;
     int numsos;
-    int *iissos, *iissosforce;
+    sos_t *sos;
 } GRBmodel;
 
 /* Stores a message in env (when there is one) and returns code. */
@@ -481,8 +485,140 @@ int GRBfreemodel(GRBmodel *model)
 {
     if (!model)
         return NULL_ARGUMENT;
-    free(model->iissos);
-    free(model->iissosforce);
+    free(model->sos);
     free(model);
+    return 0;
+}
+
+int GRBaddvar(GRBmodel *model, int nz, int *vind, double *vval, double obj, double lb,
+              double ub, char vtype, const char *name)
+{
+    if (!model)
+        return NULL_ARGUMENT;
+    if (!vtype || !strchr("CBISN", vtype))
+        return fail(model->env, INVALID_ARGUMENT, "Invalid variable type '%c' for variable '%s'",
+                    vtype, name ? name : "");
+    model->numvars++;
+    return 0;
+}
+
+int GRBaddsos(GRBmodel *model, int numsos, int nummembers, int *types, int *beg, int *ind,
+              double *weight)
+{
+    if (!model)
+        return NULL_ARGUMENT;
+    for (int k = 0; k < numsos; k++)
+        if (types[k] != 1 && types[k] != 2)
+            return fail(model->env, INVALID_ARGUMENT, "Invalid SOS type %d", types[k]);
+    for (int k = 0; k < nummembers; k++)
+        if (ind[k] < 0 || ind[k] >= model->numvars)
+            return fail(model->env, INDEX_OUT_OF_RANGE,
+                        "SOS member index %d out of range (%d variables)", ind[k], model->numvars);
+    model->sos = realloc(model->sos, (model->numsos + numsos) * sizeof(sos_t));
+    for (int k = 0; k < numsos; k++)
+        model->sos[model->numsos++] = (sos_t){ 0, -1 };
+    return 0;
+}
+
+/* ---------------------------------------------------------------- attributes */
+
+/* The integer attributes by the kind of element they belong to, as grouped in GRB.IntAttr:
+   0 model, 1 variable, 2 linear constraint, 3 SOS, 4 quadratic constraint, 5 general
+   constraint. */
+static const char *const intattrs[] = {
+    " BatchErrorCode BatchStatus BarIterCount Fingerprint IISMinimal IsMIP IsQCP IsQP"
+    " IsMultiObj ModelSense NumBinVars NumConstrs NumGenConstrs NumIntVars NumNZs NumObj"
+    " NumPWLObjVars NumQCNZs NumQConstrs NumQNZs NumScenarios NumSOS NumStart NumVars"
+    " ObjNPriority SolCount Status TuneResultCount LicenseExpiration ConcurrentWinMethod"
+    " BoundSVioIndex BoundVioIndex ComplVioIndex ConstrResidualIndex ConstrSResidualIndex"
+    " ConstrSVioIndex ConstrVioIndex DualResidualIndex DualSResidualIndex DualSVioIndex"
+    " DualVioIndex IntVioIndex ",
+    " BranchPriority IISLB IISUB IISLBForce IISUBForce Partition PoolIgnore PWLObjCvx VBasis"
+    " VarHintPri VarPreStat ",
+    " CBasis IISConstr IISConstrForce Lazy ",
+    " IISSOS IISSOSForce ",
+    " IISQConstr IISQConstrForce ",
+    " GenConstrType IISGenConstr IISGenConstrForce FuncPieces ",
+};
+
+/* The attributes a user may set: the *Force ones and these. */
+static const char settables[] =
+    " BranchPriority Partition PoolIgnore VBasis VarHintPri CBasis Lazy FuncPieces ";
+
+#define ATTR_INT 1
+
+static int inlist(const char *list, const char *name)
+{
+    size_t n = strlen(name);
+    for (const char *p = list; (p = strchr(p, ' ')) && p[1]; p++)
+        if (strncasecmp(p + 1, name, n) == 0 && p[1 + n] == ' ')
+            return 1;
+    return 0;
+}
+
+/* The kind of element the attribute belongs to, -1 when it is unknown. */
+static int attrkind(const char *name, int *settable)
+{
+    size_t n = strlen(name);
+    *settable = inlist(settables, name) || (n > 5 && strcasecmp(name + n - 5, "Force") == 0);
+    if (n == 0 || strchr(name, ' '))
+        return -1;
+    for (int k = 0; k < (int)(sizeof(intattrs) / sizeof(intattrs[0])); k++)
+        if (inlist(intattrs[k], name))
+            return k;
+    return -1;
+}
+
+int GRBgetattrinfo(GRBmodel *model, const char *name, int *datatype, int *size, int *settable)
+{
+    if (!model || !name)
+        return NULL_ARGUMENT;
+    int kind = attrkind(name, settable);
+    if (kind < 0)
+        return fail(model->env, UNKNOWN_ATTRIBUTE, "Unknown attribute '%s'", name);
+    *datatype = ATTR_INT;
+    *size = kind;
+    return 0;
+}
+
+/* Finds the SOS slot of an SOS attribute; other kinds hold no data here. */
+static int sosattr(GRBmodel *model, const char *name, int element, int *settable, int **slot)
+{
+    if (!model || !name)
+        return NULL_ARGUMENT;
+    int kind = attrkind(name, settable);
+    if (kind < 0)
+        return fail(model->env, UNKNOWN_ATTRIBUTE, "Unknown attribute '%s'", name);
+    if (kind != 3)
+        return fail(model->env, DATA_NOT_AVAILABLE, "No data available for attribute %s", name);
+    if (element < 0 || element >= model->numsos)
+        return fail(model->env, INDEX_OUT_OF_RANGE, "Index %d out of range for attribute %s",
+                    element, name);
+    sos_t *sos = &model->sos[element];
+    *slot = *settable ? &sos->iissosforce : &sos->iissos;
+    return 0;
+}
+
+int GRBgetintattrelement(GRBmodel *model, const char *name, int element, int *value)
+{
+    int settable, *slot;
+    int error = sosattr(model, name, element, &settable, &slot);
+    if (!error)
+        *value = *slot;
+    return error;
+}
+
+int GRBsetintattrelement(GRBmodel *model, const char *name, int element, int value)
+{
+    int settable, *slot;
+    int error = sosattr(model, name, element, &settable, &slot);
+    if (error)
+        return error;
+    if (!settable)
+        return fail(model->env, INVALID_ARGUMENT, "Attribute %s is not settable", name);
+    if (value < -1 || value > 1)
+        return fail(model->env, VALUE_OUT_OF_RANGE, "Value %d out of range for attribute %s",
+                    value, name);
+    *slot = value;
     return 0;
 }

@@ -22,6 +22,12 @@ namespace Gurobi
         private Boolean  _disposed;
 
         /// <summary>
+        /// Numbers of variables and SOS constraints added so far: the index the next one gets.
+        /// </summary>
+        private int numvars;
+        private int numsos;
+
+        /// <summary>
         /// Creates an empty model in the given environment. Note that the model
         /// must be released with Dispose().
         /// </summary>
@@ -43,6 +49,46 @@ namespace Gurobi
         internal IntPtr Cmodel
         {
             get { return cmodel; }
+        }
+
+        /// <summary>
+        /// Adds a variable to the model, with no constraint coefficients.
+        /// </summary>
+        /// <param name="lb">Lower bound</param>
+        /// <param name="ub">Upper bound</param>
+        /// <param name="obj">Objective coefficient</param>
+        /// <param name="type">Variable type, one of GRB.CONTINUOUS, GRB.BINARY, GRB.INTEGER,
+        /// GRB.SEMICONT or GRB.SEMIINT</param>
+        /// <param name="name">Variable name</param>
+        /// <returns>The new variable.</returns>
+        public GRBVar AddVar(double lb, double ub, double obj, char type, string name)
+        {
+            int error = GurobiDLL.GRBaddvar(cmodel, 0, null, null, obj, lb, ub, type, name);
+            if (error != 0)
+                throw new GRBException(genv.ErrorMsg, error);
+
+            return new GRBVar(this, numvars++);
+        }
+
+        /// <summary>
+        /// Adds an SOS constraint over the given variables to the model.
+        /// </summary>
+        /// <param name="vars">The members of the SOS</param>
+        /// <param name="weights">The weight of each member</param>
+        /// <param name="type">GRB.SOS_TYPE1 or GRB.SOS_TYPE2</param>
+        /// <returns>The new SOS constraint.</returns>
+        public GRBSOS AddSOS(GRBVar[] vars, double[] weights, int type)
+        {
+            int[] ind = new int[vars.Length];
+            for (int i = 0; i < vars.Length; i++)
+                ind[i] = vars[i].index;
+
+            int error = GurobiDLL.GRBaddsos(cmodel, 1, ind.Length, new int[] { type },
+                                            new int[] { 0 }, ind, weights);
+            if (error != 0)
+                throw new GRBException(genv.ErrorMsg, error);
+
+            return new GRBSOS(this, numsos++);
         }
 
         /// <summary>
