@@ -622,3 +622,219 @@ int GRBsetintattrelement(GRBmodel *model, const char *name, int element, int val
     *slot = value;
     return 0;
 }
+
+/* ---------------------------------------------------------------- batches */
+
+/* Cluster Manager stand-in: its store is the folder named by CSManager. Batch X is the file
+   X.batch there, with lines "BatchStatus n", "BatchErrorCode n" and "BatchErrorMessage text";
+   its JSON solution, once it has one, is X.json. */
+
+#define BATCH_CREATED   1
+#define BATCH_SUBMITTED 2
+#define BATCH_ABORTED   3
+#define BATCH_FAILED    4
+#define BATCH_COMPLETED 5
+
+typedef struct GRBbatch {
+    GRBenv *env;
+    char *id;
+    char *folder;
+    int status, errorcode;
+    char *errormessage;
+} GRBbatch;
+
+/* The path of the batch's file with the given extension; the caller frees it. */
+static char *batchfile(GRBbatch *batch, const char *ext)
+{
+    size_t n = strlen(batch->folder) + strlen(batch->id) + strlen(ext) + 2;
+    char *path = malloc(n);
+    snprintf(path, n, "%s/%s%s", batch->folder, batch->id, ext);
+    return path;
+}
+
+static int readbatch(GRBbatch *batch)
+{
+    char *path = batchfile(batch, ".batch");
+    FILE *f = fopen(path, "r");
+    free(path);
+    if (!f)
+        return fail(batch->env, DATA_NOT_AVAILABLE, "No batch with ID '%s'", batch->id);
+    batch->status = batch->errorcode = 0;
+    free(batch->errormessage);
+    batch->errormessage = copystr("");
+    char *line = NULL;
+    size_t cap = 0;
+    while (getline(&line, &cap, f) >= 0) {
+        line[strcspn(line, "\r\n")] = '\0';
+        char *value = line + strcspn(line, " \t");
+        if (*value)
+            *value++ = '\0';
+        if (strcasecmp(line, "BatchStatus") == 0)
+            batch->status = atoi(value);
+        else if (strcasecmp(line, "BatchErrorCode") == 0)
+            batch->errorcode = atoi(value);
+        else if (strcasecmp(line, "BatchErrorMessage") == 0) {
+            free(batch->errormessage);
+            batch->errormessage = copystr(value);
+        }
+    }
+    free(line);
+    fclose(f);
+    return 0;
+}
+
+static int writebatch(GRBbatch *batch)
+{
+    char *path = batchfile(batch, ".batch");
+    FILE *f = fopen(path, "w");
+    free(path);
+    if (!f)
+        return fail(batch->env, FILE_WRITE, "Unable to write batch '%s'", batch->id);
+    fprintf(f, "BatchStatus %d\nBatchErrorCode %d\nBatchErrorMessage %s\n",
+            batch->status, batch->errorcode, batch->errormessage);
+    return fclose(f) ? fail(batch->env, FILE_WRITE, "Unable to write batch '%s'", batch->id) : 0;
+}
+
+int GRBfreebatch(GRBbatch *batch)
+{
+    if (!batch)
+        return NULL_ARGUMENT;
+    free(batch->id);
+    free(batch->folder);
+    free(batch->errormessage);
+    free(batch);
+    return 0;
+}
+
+int GRBgetbatch(GRBenv *env, const char *id, GRBbatch **batchP)
+{
+    *batchP = NULL;
+    if (!env || !id)
+        return fail(env, NULL_ARGUMENT, "Null argument");
+    const char *folder = strparam(env, "CSManager");
+    if (!folder[0])
+        return fail(env, NETWORK, "Network: no Cluster Manager given (CSManager is empty)");
+    GRBbatch *batch = calloc(1, sizeof(GRBbatch));
+    batch->env = env;
+    batch->id = copystr(id);
+    batch->folder = copystr(folder);
+    int error = readbatch(batch);
+    if (error) {
+        GRBfreebatch(batch);
+        return error;
+    }
+    *batchP = batch;
+    return 0;
+}
+
+int GRBgetbatchintattr(GRBbatch *batch, const char *name, int *value)
+{
+    if (!batch || !name)
+        return NULL_ARGUMENT;
+    if (strcasecmp(name, "BatchStatus") == 0)
+        *value = batch->status;
+    else if (strcasecmp(name, "BatchErrorCode") == 0)
+        *value = batch->errorcode;
+    else
+        return fail(batch->env, UNKNOWN_ATTRIBUTE, "Unknown batch attribute '%s'", name);
+    return 0;
+}
+
+int GRBgetbatchstrattr(GRBbatch *batch, const char *name, char **value)
+{
+    if (!batch || !name)
+        return NULL_ARGUMENT;
+    if (strcasecmp(name, "BatchID") == 0)
+        *value = batch->id;
+    else if (strcasecmp(name, "BatchErrorMessage") == 0)
+        *value = batch->errormessage;
+    else
+        return fail(batch->env, UNKNOWN_ATTRIBUTE, "Unknown batch attribute '%s'", name);
+    return 0;
+}
+
+int GRBupdatebatch(GRBbatch *batch)
+{
+    return batch ? readbatch(batch) : NULL_ARGUMENT;
+}
+
+int GRBabortbatch(GRBbatch *batch)
+{
+    if (!batch)
+        return NULL_ARGUMENT;
+    if (batch->status != BATCH_CREATED && batch->status != BATCH_SUBMITTED)
+        return fail(batch->env, INVALID_ARGUMENT, "Batch '%s' in status %d can't be aborted",
+                    batch->id, batch->status);
+    batch->status = BATCH_ABORTED;
+    return writebatch(batch);
+}
+
+int GRBretrybatch(GRBbatch *batch)
+{
+    if (!batch)
+        return NULL_ARGUMENT;
+    if (batch->status != BATCH_ABORTED && batch->status != BATCH_FAILED)
+        return fail(batch->env, INVALID_ARGUMENT, "Batch '%s' in status %d can't be retried",
+                    batch->id, batch->status);
+    batch->status = BATCH_SUBMITTED;
+    batch->errorcode = 0;
+    batch->errormessage[0] = '\0';
+    return writebatch(batch);
+}
+
+int GRBdiscardbatch(GRBbatch *batch)
+{
+    if (!batch)
+        return NULL_ARGUMENT;
+    const char *exts[] = { ".batch", ".json" };
+    for (int k = 0; k < 2; k++) {
+        char *path = batchfile(batch, exts[k]);
+        remove(path);
+        free(path);
+    }
+    return 0;
+}
+
+/* The JSON solution of a completed batch, newly allocated: the caller frees it with GRBfree. */
+int GRBgetbatchjsonsolution(GRBbatch *batch, char **json)
+{
+    *json = NULL;
+    if (!batch)
+        return NULL_ARGUMENT;
+    char *path = batchfile(batch, ".json");
+    FILE *f = batch->status == BATCH_COMPLETED ? fopen(path, "rb") : NULL;
+    free(path);
+    if (!f)
+        return fail(batch->env, DATA_NOT_AVAILABLE, "No JSON solution for batch '%s' (status %d)",
+                    batch->id, batch->status);
+    size_t len = 0, cap = 4096, got;
+    char *text = malloc(cap);
+    while ((got = fread(text + len, 1, cap - len - 1, f)) > 0) {
+        len += got;
+        if (cap - len == 1)
+            text = realloc(text, cap *= 2);
+    }
+    fclose(f);
+    text[len] = '\0';
+    *json = text;
+    return 0;
+}
+
+int GRBwritebatchjsonsolution(GRBbatch *batch, const char *filename)
+{
+    char *json;
+    int error = GRBgetbatchjsonsolution(batch, &json);
+    if (error)
+        return error;
+    FILE *f = filename ? fopen(filename, "wb") : NULL;
+    int written = f && fputs(json, f) >= 0;
+    written = f && fclose(f) == 0 && written;
+    free(json);
+    return written ? 0 : fail(batch->env, FILE_WRITE, "Unable to write JSON solution to '%s'",
+                        filename ? filename : "");
+}
+
+void GRBfree(void *ptr)
+{
+    free(ptr);
+}
