@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Gurobi;
 using Xunit;
+using static Tests.Expect;
 
 namespace Tests
 {
@@ -23,13 +24,6 @@ namespace Tests
             if (json != null)
                 File.WriteAllText(Path.Combine(folder, id + ".json"), json);
             return id;
-        }
-
-        static void Fails(int code, string message, Action action)
-        {
-            var e = Assert.Throws<GRBException>(action);
-            Assert.Equal(code, e.ErrorCode);
-            Assert.Contains(message, e.Message);
         }
 
         [Fact]

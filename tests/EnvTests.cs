@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Gurobi;
 using Xunit;
+using static Tests.Expect;
 
 namespace Tests
 {
@@ -12,13 +13,6 @@ namespace Tests
     public class EnvTests
     {
         static string TempFile() => Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
-
-        static void Fails(int code, string message, Action action)
-        {
-            var e = Assert.Throws<GRBException>(action);
-            Assert.Equal(code, e.ErrorCode);
-            Assert.Contains(message, e.Message);
-        }
 
         [Fact]
         public void LoadedEnvWritesMessagesToItsLogFile()

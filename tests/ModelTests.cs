@@ -1,18 +1,12 @@
 using System;
 using Gurobi;
 using Xunit;
+using static Tests.Expect;
 
 namespace Tests
 {
     public class ModelTests
     {
-        static void Fails(int code, string message, Action action)
-        {
-            var e = Assert.Throws<GRBException>(action);
-            Assert.Equal(code, e.ErrorCode);
-            Assert.Contains(message, e.Message);
-        }
-
         [Fact]
         public void SosConstraintsReadAndWriteTheirAttributes()
         {
