@@ -142,7 +142,7 @@ static int findparam(GRBenv *env, const char *name, int type)
 
 static int setnum(GRBenv *env, int i, double v)
 {
-    if (v < params[i].min || v > params[i].max)
+    if (!(v >= params[i].min && v <= params[i].max))
         return fail(env, VALUE_OUT_OF_RANGE,
                     "Unable to set parameter %s to value %g (minimum %g, maximum %g)",
                     params[i].name, v, params[i].min, params[i].max);
