@@ -47,8 +47,9 @@ class Program
                 env.CSManager = args[0];
                 env.Start();
                 using var batch = new GRBBatch(env, args[1]);
-                Console.WriteLine($"Batch {batch.BatchID}: status {batch.BatchStatus}");
-                if (batch.BatchStatus == GRB.BatchStatus.COMPLETED)
+                int status = batch.BatchStatus;
+                Console.WriteLine($"Batch {batch.BatchID}: status {status}");
+                if (status == GRB.BatchStatus.COMPLETED)
                     Console.WriteLine(batch.GetJSONSolution());
             }
             return 0;
