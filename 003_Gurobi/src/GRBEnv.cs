@@ -1417,8 +1417,7 @@ namespace Gurobi
 		// Destructor for GRBEnv
 		~GRBEnv()
 		{
-			// Passes false, so finalization never frees the native environment; only Dispose()
-			// does.
+			// Passes false; Dispose(bool) still frees the native environment.
 			Dispose(false);
 		}
 
@@ -1664,9 +1663,8 @@ namespace Gurobi
 		}
 
 		/// <summary>
-		/// Shared by Dispose() and the finalizer. Only the explicit path (disposing true) calls
-		/// GRBfreeenv. The finalizer path marks the object disposed without touching the native
-		/// handle.
+		/// Shared by Dispose() and the finalizer. Both paths call GRBfreeenv, since the native
+		/// environment is unmanaged.
 		/// </summary>
 		protected virtual void Dispose(bool disposing)
 		{
@@ -1686,16 +1684,13 @@ namespace Gurobi
 						20003);
 			}
 
-			// On the finalizer path this block is skipped, so a GRBEnv that is never disposed
-			// explicitly never reaches GRBfreeenv.
-			if (disposing)
-			{
-				GurobiDLL.GRBfreeenv(env);
+			// Runs on the finalizer path too, so a GRBEnv that is never disposed explicitly, or
+			// whose constructor threw after the load, is still freed.
+			GurobiDLL.GRBfreeenv(env);
 
-				if (GRB.debug)
-				{
-					Console.WriteLine("Env is freed");
-				}
+			if (GRB.debug)
+			{
+				Console.WriteLine("Env is freed");
 			}
 
 			// Set only after the free, so an exception from the model-count check above leaves the

@@ -182,7 +182,7 @@ namespace Gurobi
     
     ~GRBEnv() 
     {
-      // Passes false, so this path never reaches GRBfreeenv.
+      // Passes false; Dispose(bool) still frees the native environment.
       Dispose(false); 
     }
 
@@ -191,8 +191,8 @@ namespace Gurobi
     /// </summary>
     internal IntPtr get()
     {
-      // The raw handle is valid only until Dispose(true) frees it. Internal callers must not keep
-      // or use it past that point.
+      // The raw handle is valid only until Dispose or the finalizer frees it. Internal callers must
+      // not keep or use it past that point.
       return env;
     }
 
@@ -448,18 +448,15 @@ namespace Gurobi
         throw new GRBException("Free env before freeing all models and batches", 20003);
       }
 
-      if (disposing)
-      {
-        // The native environment is freed only by an explicit Dispose call. The finalizer passes
-        // false and skips this block, so an environment that is never disposed is not freed by
-        // this class.
-        GurobiDLL.GRBfreeenv(env);
-        if (GRB.debug)
-          Console.WriteLine("Env is freed");
-      }
+      // The native environment is unmanaged, so it is freed on both paths: by an explicit Dispose
+      // call and by the finalizer, which passes false. An environment that is never disposed, or
+      // whose constructor threw after the load, is still freed and its license given back.
+      GurobiDLL.GRBfreeenv(env);
+      if (GRB.debug)
+        Console.WriteLine("Env is freed");
 
-      // Set after the free, or after the free was skipped, so that a second Dispose call or the
-      // finalizer does nothing and GRBfreeenv is never called twice on the same handle.
+      // Set after the free, so that a second Dispose call or the finalizer does nothing and
+      // GRBfreeenv is never called twice on the same handle.
       _disposed = true;
     }
 
