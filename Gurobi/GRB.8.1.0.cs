@@ -594,16 +594,16 @@ namespace Gurobi
     /// before setting or getting it</summary>
     internal static int checkattrsize(GRBModel model, string attrname,
                              int size) {
-      // Three slots are allocated for getattrinfo to fill. Only attrsize[1] is read here.
-      int[] attrsize = new int[3];
+      // Three slots are allocated for getattrinfo to fill. Only attrinfo[1] is read here.
+      int[] attrinfo = new int[3];
       // A nonzero result from the native lookup is returned unchanged, and the size comparison
       // below is then skipped.
-      int error = GurobiDLL.getattrinfo(model.Cmodel, attrname, attrsize);
+      int error = GurobiDLL.getattrinfo(model.Cmodel, attrname, attrinfo);
 
       // Only a successful lookup is size-checked, so a native error takes priority over a
-      // mismatch. For example, size 10 against attrsize[1] = 12 gives 10003 (INVALID_ARGUMENT),
+      // mismatch. For example, size 10 against attrinfo[1] = 12 gives 10003 (INVALID_ARGUMENT),
       // while size 12 gives 0.
-      if (error == 0 && size != attrsize[1]) {
+      if (error == 0 && size != attrinfo[1]) {
           error = Error.INVALID_ARGUMENT;
       }
       // Zero means the lookup succeeded and the sizes match. The result is an error code, not an

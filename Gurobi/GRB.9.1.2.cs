@@ -1837,18 +1837,18 @@ namespace Gurobi
         {
             // The native call fills three ints; this method reads only the second one, as the
             // attribute's size.
-            int[] atype = new int[3];
+            int[] attrinfo = new int[3];
             int error = 0;
 
-            // A native error is returned as it stands before atype is read, so a failed lookup is
-            // never reported as a size mismatch.
-            error = GurobiDLL.getattrinfo(model.Cmodel, attrname, atype);
+            // A native error is returned as it stands before attrinfo is read, so a failed lookup
+            // is never reported as a size mismatch.
+            error = GurobiDLL.getattrinfo(model.Cmodel, attrname, attrinfo);
             if (error != 0)
                 return error;
 
             // Any mismatch, larger or smaller, gives INVALID_ARGUMENT. For example, an expected
             // size of 1 against a reported size of 0 returns 10003.
-            if (size != atype[1])
+            if (size != attrinfo[1])
                 return Error.INVALID_ARGUMENT;
 
             return 0;

@@ -505,16 +505,16 @@ namespace Gurobi {
 		    // on this model. The result is 0 on a match, the native error code unchanged if the
 		    // lookup fails, and INVALID_ARGUMENT on a mismatch. Only slot 1 of the three is read
 		    // here.
-		    int[] magic = new int[3];
+		    int[] attrinfo = new int[3];
 		    
 		    // The attribute is looked up by its name string, so the numeric values in the enums
 		    // above play no part in this check.
 		    int error = GurobiDLL.getattrinfo(model.Cmodel, attrname,
-							       magic);
+							       attrinfo);
 
 		    // The size is compared only after a successful lookup, so a failed lookup reports its
 		    // own code, not a size mismatch. Example: size 8 against a reported 1 returns 10003.
-		    if (error == 0 && size != magic[1])
+		    if (error == 0 && size != attrinfo[1])
 			error = GRB.Error.INVALID_ARGUMENT;
 
 		    // Callers should treat any nonzero value as failure, whether it came from the native

@@ -1423,7 +1423,7 @@ namespace Gurobi
 
 		// Retrieve native handle
 
-		internal System.IntPtr @get()
+		internal System.IntPtr get()
 		{
 			// Returns the stored handle with no disposed check, including for wrappers created
 			// from an existing handle.

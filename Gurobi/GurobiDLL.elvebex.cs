@@ -1024,17 +1024,17 @@ namespace Gurobi
         /// info must have at least four elements. They receive current, minimum, maximum and
         /// default, in the order of the native out parameters.
         /// </summary>
-        public static int getintparaminfo(IntPtr model, string attrname,
+        public static int getintparaminfo(IntPtr env, string paramname,
                                           int[] info)
         {
-            return GRBgetintparaminfo(model, attrname, out info[0],
+            return GRBgetintparaminfo(env, paramname, out info[0],
                 out info[1], out info[2], out info[3]);
         }
 
-        public static int getdblparaminfo(IntPtr model, string attrname,
+        public static int getdblparaminfo(IntPtr env, string paramname,
                                           double[] info)
         {
-            return GRBgetdblparaminfo(model, attrname, out info[0],
+            return GRBgetdblparaminfo(env, paramname, out info[0],
                 out info[1], out info[2], out info[3]);
         }
 
@@ -1044,18 +1044,18 @@ namespace Gurobi
         /// into them and cannot enlarge them. Results are converted even when error is non-zero, so
         /// on failure info may hold empty or partial text.
         /// </summary>
-        public static int getstrparaminfo(IntPtr model, string attrname,
+        public static int getstrparaminfo(IntPtr env, string paramname,
                                           string[] info)
         {
             // The capacity is the limit passed to native code for the current value, and the same
-            // limit applies to the default value in sb1.
-            StringBuilder sb0 = new StringBuilder(512);
-            StringBuilder sb1 = new StringBuilder(512);
+            // limit applies to defvalue.
+            StringBuilder value = new StringBuilder(512);
+            StringBuilder defvalue = new StringBuilder(512);
 
-            int error = GRBgetstrparaminfo(model, attrname, sb0, sb1);
+            int error = GRBgetstrparaminfo(env, paramname, value, defvalue);
 
-            info[0] = sb0.ToString();
-            info[1] = sb1.ToString();
+            info[0] = value.ToString();
+            info[1] = defvalue.ToString();
 
             return error;
         }

@@ -21,7 +21,7 @@ internal class GurobiDLL {
   /// engine can call it. The function pointer made for it does not keep the delegate alive. A bool
   /// return marshals by default as a four-byte BOOL.
   /// </summary>
-  public delegate bool cbfunc(nint model, nint cbdata, int @where, nint usrdata);
+  public delegate bool cbfunc(nint model, nint cbdata, int where, nint usrdata);
   public delegate nint freecbfunc(nint ptr, nint cbdata);
   /// <summary>
   /// msg arrives as ANSI text and becomes a new managed string on each call.
