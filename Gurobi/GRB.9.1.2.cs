@@ -1838,11 +1838,10 @@ namespace Gurobi
             // The native call fills three ints; this method reads only the second one, as the
             // attribute's size.
             int[] attrinfo = new int[3];
-            int error = 0;
 
             // A native error is returned as it stands before attrinfo is read, so a failed lookup
             // is never reported as a size mismatch.
-            error = GurobiDLL.getattrinfo(model.Cmodel, attrname, attrinfo);
+            int error = GurobiDLL.getattrinfo(model.Cmodel, attrname, attrinfo);
             if (error != 0)
                 return error;
 

@@ -1,4 +1,3 @@
-using Gurobi;
 using System;
 using System.Runtime.InteropServices;
 
@@ -95,8 +94,7 @@ namespace Gurobi
             // from this method.
             if (buf != IntPtr.Zero)
             {
-                string ret = Marshal.PtrToStringAnsi(buf);
-                return ret;
+                return Marshal.PtrToStringAnsi(buf);
             }
             else
                 return "";

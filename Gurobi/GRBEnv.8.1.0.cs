@@ -1258,7 +1258,7 @@ namespace Gurobi
 		/// standard environment without a log file.
 		/// </summary>
 		public GRBEnv()
-			: this((string)null)
+			: this(null)
 		{
 		}
 
@@ -1555,7 +1555,7 @@ namespace Gurobi
 			int error = GurobiDLL.GRBsetparam(env, param, newvalue);
 
 			if (error != 0)
-				throw new GRBException(ErrorMsg, Convert.ToInt32(error));
+				throw new GRBException(ErrorMsg, error);
 		}
 
 		/// <summary>
@@ -1681,7 +1681,7 @@ namespace Gurobi
 			if (modcnt != 0 && GRB.debug)
 			{
 				throw new GRBException("Free env before freeing all models",
-						20003);
+						GRB.Error.INTERNAL);
 			}
 
 			// Runs on the finalizer path too, so a GRBEnv that is never disposed explicitly, or
@@ -1727,8 +1727,7 @@ namespace Gurobi
 				{
 					// PtrToStringAnsi copies the native text into a new managed string; the native
 					// buffer is neither kept nor freed here.
-					string str = Marshal.PtrToStringAnsi(strPtr);
-					return str;
+					return Marshal.PtrToStringAnsi(strPtr);
 				}
 				return "";
 			}

@@ -12,7 +12,7 @@ namespace Gurobi
     /// <summary>
     /// Create an environment using the default log file.
     /// </summary>
-    public GRBEnv() : this((string)null) { }
+    public GRBEnv() : this(null) { }
 
     /// <summary>
     /// Create an environment with a log file.
@@ -445,7 +445,7 @@ namespace Gurobi
       // GRB.debug the env is freed whatever modcnt holds.
       if (modcnt != 0 && GRB.debug)
       {
-        throw new GRBException("Free env before freeing all models and batches", 20003);
+        throw new GRBException("Free env before freeing all models and batches", GRB.Error.INTERNAL);
       }
 
       // The native environment is unmanaged, so it is freed on both paths: by an explicit Dispose

@@ -55,7 +55,7 @@ public class GRBSOS
         // or write on it fails here before reaching the native library.
         if (num < 0 || model == null)
         {
-            throw new GRBException(20001);
+            throw new GRBException(GRB.Error.NOT_IN_MODEL);
         }
 
         // The attribute must be an SOS-level attribute (kind 3 in checkattrsize); otherwise the
@@ -83,7 +83,7 @@ public class GRBSOS
     {
         if (num < 0 || model == null)
         {
-            throw new GRBException(20001);
+            throw new GRBException(GRB.Error.NOT_IN_MODEL);
         }
 
         // The same SOS-attribute check applies as in Get, so writes are refused for attributes of
